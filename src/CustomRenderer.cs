@@ -96,8 +96,8 @@ namespace CustomToolStripRenderer
 
 		private GraphicsPath GetToolStripRectangle2(ToolStrip toolStrip)
 		{
-			// Starts one pixel inside the outer frame; a 100-wide strip gives x 1 to 97.
-			return CreateRectangle(new Rectangle(1, 1, toolStrip.Width - 4, toolStrip.Height - 4));
+			// One pixel inside the outer frame on every side; a 100-wide strip gives x 1 to 98.
+			return CreateRectangle(new Rectangle(1, 1, toolStrip.Width - 3, toolStrip.Height - 3));
 		}
 
 		private static GraphicsPath CreateRectangle(Rectangle rectangle)

@@ -46,9 +46,8 @@ namespace CustomToolStripRenderer
 			Assert.Equal(gray, at(w - 1, h / 2));
 			Assert.Equal(gray, at(w / 2, h - 1));
 			Assert.Equal(white, at(1, h / 2));
-			Assert.Equal(white, at(w - 3, h / 2));
-			Assert.Equal(white, at(w / 2, h - 3));
-			Assert.NotEqual(white, at(w - 2, h / 2));
+			Assert.Equal(white, at(w - 2, h / 2));
+			Assert.Equal(white, at(w / 2, h - 2));
 		}
 
 		[Fact]
