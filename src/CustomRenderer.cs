@@ -46,7 +46,7 @@ namespace CustomToolStripRenderer
 					e.Graphics.DrawPath(outside, p);
 				}
 				//Rectangle inside
-				using (GraphicsPath p = GetToolStripRectangle2(e.ToolStrip))
+				using (GraphicsPath p = GetToolStripInnerRectangle(e.ToolStrip))
 				using (Pen inside = new Pen(Color.White))
 				{
 					e.Graphics.DrawPath(inside, p);
@@ -94,7 +94,7 @@ namespace CustomToolStripRenderer
 			return CreateRectangle(new Rectangle(0, 0, toolStripItem.Width - 1, toolStripItem.Height - 1));
 		}
 
-		private GraphicsPath GetToolStripRectangle2(ToolStrip toolStrip)
+		private GraphicsPath GetToolStripInnerRectangle(ToolStrip toolStrip)
 		{
 			// One pixel inside the outer frame on every side; a 100-wide strip gives x 1 to 98.
 			return CreateRectangle(new Rectangle(1, 1, toolStrip.Width - 3, toolStrip.Height - 3));
